@@ -211,5 +211,14 @@ namespace TheGameExtreme
                 return ResourceManager.GetString("StrWrongStack", resourceCulture);
             }
         }
+        
+        /// <summary>
+        ///   Recherche une chaîne localisée semblable à Thème blanc.
+        /// </summary>
+        internal static string WhiteTheme {
+            get {
+                return ResourceManager.GetString("WhiteTheme", resourceCulture);
+            }
+        }
     }
 }

@@ -1,0 +1,8 @@
+using System;
+
+namespace TheGameExtreme.model.@event
+{
+    public class PlayerChangedEventArgs : EventArgs
+    {
+    }
+}
