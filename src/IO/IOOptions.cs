@@ -10,7 +10,7 @@ namespace TheGameExtreme.IO
     {
         private static string OptionsPath()
         {
-            return Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "TheGameExtreme", "options.txt");
+            return Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData, Environment.SpecialFolderOption.DoNotVerify), "TheGameExtreme", "options.txt");
         }
 
         public static void SaveOptionParameter(bool whiteTheme)
@@ -18,6 +18,15 @@ namespace TheGameExtreme.IO
             string path = OptionsPath();
             Directory.CreateDirectory(Path.GetDirectoryName(path));
             File.WriteAllText(path, whiteTheme.ToString());
+        }
+
+        /// <summary>
+        /// The saved choice, or false (the dark theme) where none was saved.
+        /// </summary>
+        public static bool LoadOptionParameter()
+        {
+            string path = OptionsPath();
+            return File.Exists(path) && bool.Parse(File.ReadAllText(path));
         }
     }
 }
