@@ -167,13 +167,13 @@ namespace TheGameExtreme.Tests
         [Theory]
         [InlineData(false, new double[] { 50, 60 }, new double[] { 1, 99, 2, 2 })]
         [InlineData(false, new double[] { 50 }, new double[] { 1, 1, 100, 100 })]
-        [InlineData(false, new double[] { 12, 60 }, new double[] { 99, 99, 2, 2 })]
+        [InlineData(true, new double[] { 12, 60 }, new double[] { 99, 99, 2, 2 })]
         [InlineData(true, new double[] { 50, 60 }, new double[] { 55, 99, 2, 2 })]
         [InlineData(true, new double[0], new double[] { 1, 1, 100, 100 })]
         public void TestEndGameNeedsTwoPlaysFromTheHand(bool blocked, double[] hand, double[] tops)
         {
-            // One card that fits several stacks counts once a stack; on a falling stack a card
-            // exactly 10 above the top also counts.
+            // One card that fits several stacks counts once a stack; a card exactly 10 above a
+            // falling stack's top does not count, as JouerUneCarte refuses it.
             Block(tops.Select(top => (decimal)top).ToArray());
             GiveHand(hand.Select(value => (decimal)value).ToArray());
 

@@ -63,7 +63,7 @@ namespace TheGameExtreme.model.gameActions.classic
                         {
                             playableCard.Add(card);
                         }
-                        else if (card.Value.CompareTo(ListOrderedStacks.getStack(i).Peek().Value - 10) == 0 || card.Value.CompareTo(ListOrderedStacks.getStack(i).Peek().Value + 10) == 0)
+                        else if (card.Value.CompareTo(ListOrderedStacks.getStack(i).Peek().Value - 10) == 0)
                         {
                             playableCard.Add(card);
                         }
