@@ -109,13 +109,12 @@ namespace TheGameExtreme.model.gameActions.classic
         /// </summary>
         protected void distribueCard(List<Player> players)
         {
+            // One generator for the whole deal, as generators made within one tick can share a seed.
+            Random rnd = new Random();
             players.ForEach((player) =>
             {
                 for (int i = 0; i < nbMaxCard; i++)
                 {
-                    // A new Random each pass can repeat a seed when made quickly, so draws within
-                    // a deal may follow the same sequence.
-                    Random rnd = new Random();
                     int id = rnd.Next(0, deck.size());
                     player.pioche(deck.getCard(id));
                     deck.removeAt(id);

@@ -23,6 +23,8 @@ namespace TheGameExtreme.model.gameActions.classic
             // Zero or a negative count draws nothing; with nbMaxCard 6 and 2 cards held, 4 are
             // drawn.
             int nbCardToDraw = nbMaxCard - CurrentHand.Count;
+            // One generator for the whole draw, as generators made within one tick can share a seed.
+            Random rnd = new Random();
             for (int i = 0; i < nbCardToDraw; i++)
             {
                 // Stops early once the deck runs out, leaving the hand short.
@@ -30,7 +32,6 @@ namespace TheGameExtreme.model.gameActions.classic
                 {
                     return;
                 }
-                Random rnd = new Random();
                 int id = rnd.Next(0, deck.size());
                 player.pioche(deck.getCard(id));
                 deck.removeAt(id);
